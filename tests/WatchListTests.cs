@@ -52,5 +52,16 @@ namespace ZalleDor
             WatchList.OpenWatchListFile();
             Assert.Empty(WatchListRecords.WatchlistRecords);
         }
+        //End -----------
+        [Fact]
+        public void ChecksLoTWUsersFromActivityFile()
+        {
+            String Root = NewSettings();
+            Directory.CreateDirectory(Path.Combine(Root, "ME-QSO-Party-OutOfState"));
+            File.WriteAllText(Path.Combine(Root, "ME-QSO-Party-OutOfState", "lotw-user-activity.csv"), "W1AW,2026-12-01,10:00:00\nK1ABC,2026-11-30,09:00:00\n");
+
+            Assert.True(LoTWUsers.CheckIfInList("K1ABC"));
+            Assert.False(LoTWUsers.CheckIfInList("N0CALL"));
+        }
     }
 }
