@@ -37,8 +37,7 @@ namespace ZalleDor
                     foreach (string WatchLine in WatchList)
                     {
                         VariablesWatchListRecords RecordWatchList = new VariablesWatchListRecords();
-                        List<string> SplitItem;
-                        SplitItem = ZalleDor.StringFunctions.ParseCommaDelimitedData(WatchLine);
+                        List<string> SplitItem = StringFunctions.ParseCommaDelimitedData(WatchLine);
 
                         RecordWatchList.Call = SplitItem[0];
                         // A line without a comma makes SplitItem[1] throw; the catch then shows
